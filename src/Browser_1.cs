@@ -21,16 +21,12 @@ namespace Desktop_Web_Tiles
 
         private void Browser_1_Move(object sender, EventArgs e)
         {
-            Location.ToString();
             Int32 maxWidth = Screen.PrimaryScreen.Bounds.Width;
             Int32 maxHeight = Screen.PrimaryScreen.Bounds.Height;
-            Int32 tempTop = this.Top;
-            Int32 tempLeft = this.Left;
-            Int32 tempBottom = this.Bottom;
             // The window may overhang the screen's right and bottom edges by up to 256 pixels. Its
             // top must stay below 0, and its left edge may go to -7. Example: on a 1920-wide
             // screen, a Right of 2175 is accepted and 2176 is not.
-            if (this.Right < (maxWidth + 256) && (tempBottom < (maxHeight + 256)) && (tempTop > 0) && (tempLeft > -8))
+            if (this.Right < (maxWidth + 256) && (this.Bottom < (maxHeight + 256)) && (this.Top > 0) && (this.Left > -8))
             {  //check to make sure window didn't move too far off screen
                 Desktop_Web_Tiles.Properties.Settings.Default.Browser1Location = Location;
                 Desktop_Web_Tiles.Properties.Settings.Default.Save();

@@ -45,16 +45,12 @@ namespace Desktop_Web_Tiles
 
         private void Browser_2_Move(object sender, EventArgs e)
         {
-            Location.ToString();
             Int32 maxWidth = Screen.PrimaryScreen.Bounds.Width;
             Int32 maxHeight = Screen.PrimaryScreen.Bounds.Height;
-            Int32 tempTop = this.Top;
-            Int32 tempLeft = this.Left;
-            Int32 tempBottom = this.Bottom;
             // This accepts up to 255 pixels of overhang past the primary screen's right and bottom
             // edges. It requires Top to be at least 1 and Left to be at least -7. On a 1080-high
             // screen, a Bottom of 1335 passes.
-            if (this.Right < (maxWidth + 256) && (tempBottom < (maxHeight + 256)) && (tempTop > 0) && (tempLeft > -8))
+            if (this.Right < (maxWidth + 256) && (this.Bottom < (maxHeight + 256)) && (this.Top > 0) && (this.Left > -8))
             {  //check to make sure window didn't move too far off screen
                 Desktop_Web_Tiles.Properties.Settings.Default.Browser2Location = Location;
                 Desktop_Web_Tiles.Properties.Settings.Default.Save();

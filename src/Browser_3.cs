@@ -44,16 +44,12 @@ namespace Desktop_Web_Tiles
 
         private void Browser_3_Move(object sender, EventArgs e)
         {
-            Location.ToString();
             Int32 maxWidth = Screen.PrimaryScreen.Bounds.Width;
             Int32 maxHeight = Screen.PrimaryScreen.Bounds.Height;
-            Int32 tempTop = this.Top;
-            Int32 tempLeft = this.Left;
-            Int32 tempBottom = this.Bottom;
             // Bounds come from the primary screen only. A window placed wholly on another monitor
             // fails this test and jumps back. Example: with a width of 1920, a Right of 2175
             // passes.
-            if (this.Right < (maxWidth + 256) && (tempBottom < (maxHeight + 256)) && (tempTop > 0) && (tempLeft > -8))
+            if (this.Right < (maxWidth + 256) && (this.Bottom < (maxHeight + 256)) && (this.Top > 0) && (this.Left > -8))
             {  //check to make sure window didn't move too far off screen
                 Desktop_Web_Tiles.Properties.Settings.Default.Browser3Location = Location;
                 Desktop_Web_Tiles.Properties.Settings.Default.Save();

@@ -44,16 +44,12 @@ namespace Desktop_Web_Tiles
 
         private void Browser_4_Move(object sender, EventArgs e)
         {
-            Location.ToString();
             Int32 maxWidth = Screen.PrimaryScreen.Bounds.Width;
             Int32 maxHeight = Screen.PrimaryScreen.Bounds.Height;
-            Int32 tempTop = this.Top;
-            Int32 tempLeft = this.Left;
-            Int32 tempBottom = this.Bottom;
             // The window is allowed to sit up to 255 pixels past the right and bottom edges of the
             // primary screen. Top must be greater than 0 and Left greater than -8. Example: with a
             // height of 1080, a Bottom of 1336 fails.
-            if (this.Right < (maxWidth + 256) && (tempBottom < (maxHeight + 256)) && (tempTop > 0) && (tempLeft > -8))
+            if (this.Right < (maxWidth + 256) && (this.Bottom < (maxHeight + 256)) && (this.Top > 0) && (this.Left > -8))
             {  //check to make sure window didn't move too far off screen
                 Desktop_Web_Tiles.Properties.Settings.Default.Browser4Location = Location;
                 Desktop_Web_Tiles.Properties.Settings.Default.Save();
