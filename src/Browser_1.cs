@@ -23,8 +23,8 @@ namespace Desktop_Web_Tiles
         {
             Int32 maxWidth = Screen.PrimaryScreen.Bounds.Width;
             Int32 maxHeight = Screen.PrimaryScreen.Bounds.Height;
-            // The window may overhang the screen's right and bottom edges by up to 256 pixels. Its
-            // top must stay below 0, and its left edge may go to -7. Example: on a 1920-wide
+            // The window may overhang the screen's right and bottom edges by up to 255 pixels. Its
+            // top must stay greater than 0, and its left edge may go to -7. Example: on a 1920-wide
             // screen, a Right of 2175 is accepted and 2176 is not.
             if (this.Right < (maxWidth + 256) && (this.Bottom < (maxHeight + 256)) && (this.Top > 0) && (this.Left > -8))
             {  //check to make sure window didn't move too far off screen
